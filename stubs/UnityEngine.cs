@@ -44,7 +44,8 @@ public class Transform
 {
     public Vector3 position;
     public Quaternion rotation;
-    public Vector3 eulerAngles => new(0, (Mathf.Atan2((rotation * Vector3.forward).x, (rotation * Vector3.forward).z) * Mathf.Rad2Deg + 360) % 360, 0);
+    public Vector3 eulerAngles => Yaw(rotation * Vector3.forward);
+    static Vector3 Yaw(Vector3 facing) => new(0, (Mathf.Atan2(facing.x, facing.z) * Mathf.Rad2Deg + 360) % 360, 0);
 }
 
 public class Animator : Component
