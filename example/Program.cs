@@ -1,4 +1,4 @@
-// The start: plays Unity's part, building the scene and running a frame per line of input.
+// The start: plays Unity's part, a frame per line of input.
 using UnityEngine;
 
 var player = Scene.Build();

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what the scripts and the example call.
+// A plain stand-in for Unity: only what the scripts and the example call.
 using System.Reflection;
 using N = System.Numerics;
 
@@ -54,7 +54,6 @@ public class Animator : Component
     public void SetBool(string name, bool value) => bools[name] = value;
 }
 
-// Flat ground at y = 0.
 public class CharacterController : Component
 {
     public bool isGrounded;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// One class, so that no two tests share the engine at once.
+// One class: the tests share statics.
 public class JobTests
 {
     GameObject player = Scene.Build();
@@ -24,6 +24,8 @@ public class JobTests
     {
         Assert.Contains("1.45, 0.00) facing 0 isjumping,", Frames("space", 27));
         Assert.Contains("0.00, 0.00) facing 0,", Frames("", 31));
+        player.transform.position = new(0, 2, 0);
+        Assert.DoesNotContain("isjumping", Frames("") + Frames("space"));
     }
 
     [Fact]

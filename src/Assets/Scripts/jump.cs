@@ -28,5 +28,6 @@ public class jump : MonoBehaviour
 
         playerVelocity.y += gravityValue * Time.deltaTime;
         controller.Move(playerVelocity * Time.deltaTime);
+        groundedPlayer = controller.isGrounded;
     }
 }
