@@ -60,7 +60,7 @@ public class CharacterController : Component
     public void Move(Vector3 motion)
     {
         Vector3 position = (N.Vector3)transform.position + motion;
-        isGrounded = position.y <= 0;
+        isGrounded = position.y < 0.001f;
         if (isGrounded) position.y = 0;
         transform.position = position;
     }
