@@ -16,7 +16,7 @@ public class JobTests
     public void WalksRelativeToTheCamera()
     {
         GameObject.Find("camera").transform.rotation = Quaternion.Euler(0, 90, 0);
-        Assert.Equal("at (6.00, 0.00, -0.00) facing 90 isrunning, cursor hidden", Frames("UpArrow", 50));
+        Assert.Equal("at (6.00, 0.00, 0.00) facing 90 isrunning, cursor hidden", Frames("UpArrow", 50));
     }
 
     [Fact]

@@ -23,7 +23,7 @@ public class movement : MonoBehaviour
             float angle = Mathf.SmoothDampAngle(transform.eulerAngles.y, targetangle, ref smoothvel, smoothtime);
             transform.rotation = Quaternion.Euler(0f, angle, 0f);
 
-            Vector3 movedir = Quaternion.Euler(0f, targetangle, 0.1f) * Vector3.forward;
+            Vector3 movedir = Quaternion.Euler(0f, targetangle, 0f) * Vector3.forward;
             controller.Move(movedir.normalized * speed * Time.deltaTime);
         }
     }
